@@ -1,0 +1,222 @@
+using System;
+using ZenneVio.RenmeVex.SlideShowCenter.WaveOut;
+using ZenneVio.RenmeVex.Utils;
+using System.IO;
+using System.Media;
+using System.Threading;
+using System.Runtime.InteropServices;
+
+namespace ZenneVio.RenmeVex.SlideShowCenter
+{
+    /// <summary>
+    /// Streams WAV data to WaveOutPlayer and chains files supplied by IBackgroundMusic. m_AutoReset
+    /// and m_AutoReset2 hand each next stream from the file-change handler to the buffer filler.
+    /// </summary>
+    class MusicPlayer
+    {
+        WaveOutPlayer m_Player;
+        WaveFormat m_Format;
+        Stream m_AudioStream;
+        Stream m_NextStream;
+        IBackgroundMusic m_backgroundMusic;
+        AutoResetEvent m_AutoReset;
+        AutoResetEvent m_AutoReset2;
+        
+        internal MusicPlayer()
+        {
+            m_AutoReset = new AutoResetEvent(false);
+            m_AutoReset2 = new AutoResetEvent(false);
+        }
+
+        public void Play(IBackgroundMusic music)
+        {
+            if (music == null)
+                return;
+            m_backgroundMusic = music;
+            m_backgroundMusic.OnNextFileChanged += new NextFileChangedHandler(m_backgroundMusic_OnNextFileChanged);
+            
+            CloseFile();
+            try
+            {
+                WaveStream WaveFile = new WaveStream(m_backgroundMusic.StartFile);
+                m_backgroundMusic.GetNextFile();
+                if (WaveFile.Length <= 0)
+                {
+                    throw new Exception("Invalid WAV file");
+                }
+
+                m_Format = WaveFile.Format;
+                // Only PCM and float data are accepted. Any other format throws, the file is
+                // closed, and no player is created.
+                if (m_Format.wFormatTag != (short)WaveFormats.Pcm && m_Format.wFormatTag != (short)WaveFormats.Float)
+                {
+                    throw new Exception("Olny PCM files are supported");
+                }
+
+                m_AudioStream = WaveFile;
+            }
+            catch (Exception)
+            {
+                CloseFile();
+            }
+
+            if (m_AudioStream != null)
+            {
+                m_AudioStream.Position = 0;
+                // Each buffer holds a quarter second of audio, and three are used. For example,
+                // 176400 bytes per second gives 44100-byte buffers.
+                m_Player = new WaveOutPlayer(-1, m_Format, m_Format.nAvgBytesPerSec / 4, 3, new BufferFillEventHandler(Filler));
+            }
+        }
+
+        /// <summary>
+        /// Waits until Filler signals that the current stream ran short. It then opens the next
+        /// stream and releases Filler through m_AutoReset2.
+        /// </summary>
+        void m_backgroundMusic_OnNextFileChanged()
+        {
+            string strFilePath = m_backgroundMusic.NextFile;
+            m_AutoReset.WaitOne();
+            if (m_NextStream != null)
+                m_NextStream.Close();
+            m_NextStream = new WaveStream(strFilePath);
+            m_AutoReset2.Set();
+            m_AutoReset.Reset();
+        }
+
+        public void Pause()
+        { }
+
+        public void Resume()
+        { }
+
+        /// <summary>
+        /// Both events are set so that neither Filler nor the file-change handler stays blocked.
+        /// </summary>
+        public void Stop()
+        {
+            m_AutoReset.Set();
+            m_AutoReset2.Set();
+            Trace.Information("music player stop is called");
+            if (m_Player != null)
+            {
+                try
+                {
+                    m_Player.Dispose();
+                }
+                finally
+                {
+                    m_Player = null;
+                }
+            }
+        }
+
+        public void CloseFile()
+        {
+            if (m_AudioStream != null)
+            {
+                try
+                {
+                    m_AudioStream.Close();
+                }
+                catch (Exception e)
+                {
+                    Trace.Warning("exception when close file {0}", e.ToString());
+                }
+                finally
+                {
+                    m_AudioStream = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Must supply exactly size bytes to the native buffer. When a read comes up short, it
+        /// blocks until the next stream is ready and continues from it. With no stream it writes
+        /// silence.
+        /// </summary>
+        private void Filler(IntPtr data, int size)
+        {
+            byte[] abData = new byte[size];
+
+            if (m_AudioStream != null)
+            {
+                int Pos = 0;
+                while (Pos < size)
+                {
+                    int Todo = size - Pos;
+
+                    if (!m_AudioStream.CanRead)
+                        break;
+
+                    int Size = m_AudioStream.Read(abData, Pos, Todo);
+
+                    if (Size < Todo)
+                    {
+                        // Clear any earlier signal first, so the wait below lasts until a new
+                        // stream has been prepared.
+                        m_AutoReset2.Reset();
+                        m_AutoReset.Set();
+                        m_AutoReset2.WaitOne();
+                        if (m_NextStream != null)
+                        {
+                            m_AudioStream = m_NextStream;
+                            m_backgroundMusic.GetNextFile();
+                        }
+                    }
+
+                    Pos += Size;
+                }
+            }
+            else
+            {
+                Trace.Warning("m_audiostream is zero..");
+                for (int i = 0; i < abData.Length; i++)
+                    abData[i] = 0;
+            }
+            Marshal.Copy(abData, 0, data, size);
+        }
+
+        private void GoToNextFile()
+        {
+            if (m_AudioStream != null)
+            {
+                try
+                {
+                    m_AudioStream.Close();
+                }
+                catch (Exception e)
+                {
+                    Trace.Warning("exception when go to next file {0}", e.ToString());
+                }
+                finally
+                {
+                    m_AudioStream = null;
+                }
+            }
+
+            try
+            {
+                string file = m_backgroundMusic.NextFile;
+                m_backgroundMusic.GetNextFile();
+                WaveStream WaveFile = new WaveStream(file);
+                if (WaveFile.Length <= 0)
+                {
+                    throw new Exception("Invalid WAV file");
+                }
+
+                m_Format = WaveFile.Format;
+                if (m_Format.wFormatTag != (short)WaveFormats.Pcm && m_Format.wFormatTag != (short)WaveFormats.Float)
+                {
+                    throw new Exception("Olny PCM files are supported");
+                }
+
+                m_AudioStream = WaveFile;
+            }
+            catch (Exception e)
+            {
+                Trace.Warning("exception when getting next file {0}",e);
+            }
+        }
+    }
+}
