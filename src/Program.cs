@@ -1,0 +1,20 @@
+/*
+ * The program's start: loads the font list the text tool offers and opens the main window.
+ */
+using System;
+using System.Windows.Forms;
+using ZenneVio.RenmeVex.TextTool;
+
+namespace ZenneVio.RenmeVex
+{
+	public static class Program
+	{
+		[STAThread]
+		public static void Main()
+		{
+			Application.EnableVisualStyles();
+			TextingTool.LoadFonts();
+			Application.Run(new MainForm());
+		}
+	}
+}
