@@ -38,8 +38,8 @@ namespace ZenneVio.RenmeVex.TextTool
         protected string _name = "";
         protected Color _color = Color.Black;
         /// <summary>
-        /// Owned here: Preview disposes the previous instance before building a new one, and the
-        /// input box and the option hold the same instance.
+        /// Owned here: Preview disposes the previous instance before building a new one, except
+        /// after a rotation, and the input box and the option hold the same instance.
         /// </summary>
         protected Font _font;
         protected TextOption _option;
@@ -282,7 +282,8 @@ namespace ZenneVio.RenmeVex.TextTool
             {
                 regular |= FontStyle.Italic;
             }
-            if (_font != null)
+            // A rotation leaves the input box on the font it holds, so that one is not disposed.
+            if (_font != null && !angle)
             {
                 _font.Dispose();
             }
@@ -291,7 +292,7 @@ namespace ZenneVio.RenmeVex.TextTool
             {
                 txtInput.Font = TextFont;
                 txtInput.ForeColor = TextColor;
-                txtInput.Select(0, -1);
+                txtInput.Select(0, 0);
             }
             _option.Font = TextFont;
             _option.Color = TextColor;

@@ -1,8 +1,8 @@
 /*
  * Turns clicks on a panel of picture buttons into effects applied to the draw area's background
  * image. Each click handler builds an effect object and passes it to Render. Render stores the
- * effect in a field, starts a worker thread running DoEffect, then shows the processing dialog
- * modally. DoEffect replaces BackImage with the effect's output and then raises CloseWinHandle,
+ * effect in a field, shows the processing dialog modally and, once it shows, starts a worker
+ * thread running DoEffect. DoEffect replaces BackImage with the effect's output and then raises CloseWinHandle,
  * whose handler closes that dialog. Both the effect field and the dialog field are shared by the
  * UI thread and the worker thread.
  */
@@ -580,9 +580,9 @@ namespace ZenneVio.RenmeVex.EffectTool
         }
 
         /// <summary>
-        /// The thread is started before the dialog is shown. ShowDialog then blocks the UI thread
-        /// until DoEffect raises CloseWinHandle, so a click handler returns only after the effect
-        /// has finished.
+        /// The thread is started once the dialog shows, so it cannot close the dialog before it
+        /// opens. ShowDialog then blocks the UI thread until DoEffect raises CloseWinHandle, so a
+        /// click handler returns only after the effect has finished.
         /// </summary>
         private void Render(IEffectBase effect)
         {
@@ -590,9 +590,11 @@ namespace ZenneVio.RenmeVex.EffectTool
             baseEffect = effect;
 
             Thread thread = new Thread(DoEffect);
-            thread.Start();
 
             m_pleaseWaitForm = ProcessingDlg.Instance;
+            EventHandler start = null;
+            start = delegate { m_pleaseWaitForm.VisibleChanged -= start; thread.Start(); };
+            m_pleaseWaitForm.VisibleChanged += start;
             m_pleaseWaitForm.ShowDialog();
 
         }
