@@ -57,7 +57,7 @@ namespace ZenneVio.RenmeVex.StamperTool
             _thumbName = thumbName;
             _thumbnail = thumb;
             _filePath = string.Format(
-                "{0}\\{1}", Folder.GetStampersFolder(), thumbName);
+                "{0}/{1}", Folder.GetStampersFolder(), thumbName);
             _childItem = false;
         }
 
@@ -196,7 +196,7 @@ namespace ZenneVio.RenmeVex.StamperTool
                 foreach (StamperInfo info in stampers)
                 {
                     string filePath = string.Format(
-                        "{0}\\{1}", Folder.GetStampersFolder(), info.name);
+                        "{0}/{1}", Folder.GetStampersFolder(), info.name);
                     // An entry whose picture file is missing is logged and skipped.
                     if (System.IO.File.Exists(filePath))
                     {
@@ -210,7 +210,7 @@ namespace ZenneVio.RenmeVex.StamperTool
                         thumbName = thumbName.Substring(0, thumbName.IndexOf(".")) + ".jpg";
 
                         string thumbPath = string.Format(
-                                "{0}\\{1}", Folder.GetStampersFolder(), thumbName);
+                                "{0}/{1}", Folder.GetStampersFolder(), thumbName);
 
                         // An entry whose thumbnail is missing is skipped without a warning.
                         if (System.IO.File.Exists(thumbPath))
