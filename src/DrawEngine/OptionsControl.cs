@@ -15,6 +15,13 @@ namespace ZenneVio.RenmeVex.DrawEngine
 			_drawArea = drawArea;
 		}
 
+		/// <summary>
+		/// For the panels' designer constructors; such a panel has no area.
+		/// </summary>
+		protected OptionsControl()
+		{
+		}
+
 		public DrawArea DrawArea
 		{
 			get { return _drawArea; }
