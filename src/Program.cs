@@ -1,8 +1,10 @@
 /*
- * The program's start: loads the font list the text tool offers and opens the main window.
+ * The program's start: loads the font list the text tool offers and the stamps the stamper tool
+ * lists, then opens the main window.
  */
 using System;
 using System.Windows.Forms;
+using ZenneVio.RenmeVex.StamperTool;
 using ZenneVio.RenmeVex.TextTool;
 
 namespace ZenneVio.RenmeVex
@@ -14,6 +16,7 @@ namespace ZenneVio.RenmeVex
 		{
 			Application.EnableVisualStyles();
 			TextingTool.LoadFonts();
+			StamperItem.LoadStaticStampers();
 			Application.Run(new MainForm());
 		}
 	}
