@@ -65,6 +65,21 @@ namespace ZenneVio.RenmeVex.Tests
 			Call(Area, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, last.X, last.Y, 0));
 		}
 
+		/// <summary>Holds the button down at the point while the tool's own thread works, as spray and eraser do.</summary>
+		public void Hold(Point point)
+		{
+			if (!Form.Visible) Form.Show();
+			Cursor.Position = Area.PointToScreen(point);
+			Call(Area, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+			for (int i = 0; i < 30; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			Call(Area, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+			Application.DoEvents();
+		}
+
 		/// <summary>Counts the picture's pixels that the test accepts.</summary>
 		public int Count(Func<Color, bool> accept)
 		{
