@@ -126,9 +126,10 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                     else
                         DoSlideShow();
                 }
-                // The flag is cleared whether or not another transition was started.
-                bNavigating = false;
             }
+            // The flag is cleared whether or not another transition was started, and also after a
+            // step taken while paused, so a later resume still waits its interval.
+            bNavigating = false;
         }
 
         #region Public methods
