@@ -8,8 +8,6 @@ namespace ZenneVio.RenmeVex.Tests
 	{
 		const int Paint = 5, PaintPrj = 6;
 
-		static bool Reddish(Color c) { return c.R > 150 && c.G < 100 && c.B < 100; }
-
 		[Fact]
 		public void MarkerDragDrawsALineInThePickedColour()
 		{
@@ -17,7 +15,7 @@ namespace ZenneVio.RenmeVex.Tests
 			ui.Tool(Paint);
 			((ColorPicker)ui.Find("colorPicker")).Color = Color.Red;
 			ui.Drag(new Point(100, 100), new Point(150, 100), new Point(200, 100));
-			Assert.True(ui.Count(Reddish) > 10);
+			Assert.True(ui.Count(Ui.Reddish) > 10);
 		}
 
 		static Ui RedLine(int tool)
@@ -36,11 +34,11 @@ namespace ZenneVio.RenmeVex.Tests
 				foreach (string button in new[] { "btnPencil", "btnBrush", "btnSpray2" })
 				{
 					Ui ui = RedLine(tool);
-					int line = ui.Count(Reddish);
+					int line = ui.Count(Ui.Reddish);
 					ui.Press(button);
 					if (button == "btnSpray2") ui.Hold(new Point(150, 300));
 					else ui.Drag(new Point(100, 300), new Point(150, 300), new Point(200, 300));
-					Assert.True(ui.Count(Reddish) > line, button);
+					Assert.True(ui.Count(Ui.Reddish) > line, button);
 				}
 		}
 
@@ -52,13 +50,13 @@ namespace ZenneVio.RenmeVex.Tests
 			for (int i = 0; i < 2; i++)
 			{
 				Ui ui = RedLine(Paint);
-				int line = ui.Count(Reddish);
+				int line = ui.Count(Ui.Reddish);
 				ui.Press(sizes[i]);
 				ui.Hold(new Point(150, 100));
-				left[i] = ui.Count(Reddish);
+				left[i] = ui.Count(Ui.Reddish);
 				Assert.True(left[i] < line);
 				ui.Press("btnClear");
-				Assert.Equal(0, ui.Count(Reddish));
+				Assert.Equal(0, ui.Count(Ui.Reddish));
 			}
 			Assert.True(left[1] < left[0]);
 		}

@@ -98,14 +98,9 @@ namespace ZenneVio.RenmeVex.Tests
 			PCCfgObject.ChildName1 = "Ann";
 			try
 			{
-				Ui ui = new Ui();
-				ui.Tool(Stamper);
+				Assert.True(Stamp(Stamper, 5, null) > 0);
 				Assert.Equal(6, StamperItem.Stampers.Count);
 				Assert.True(StamperItem.Stampers[5].ChildItem);
-				PickStamp(ui, 5);
-				int before = ui.Count(Inked);
-				ui.Drag(new Point(300, 250));
-				Assert.True(ui.Count(Inked) > before);
 			}
 			finally { PCCfgObject.ChildName1 = null; }
 		}

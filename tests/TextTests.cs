@@ -9,8 +9,6 @@ namespace ZenneVio.RenmeVex.Tests
 	{
 		const int Text = 2, TextPrj = 3;
 
-		static bool Reddish(Color c) { return c.R > 150 && c.G < 100 && c.B < 100; }
-
 		/// <summary>Types in the shown panel, presses the buttons, then points at the canvas and clicks; gives the red pixels added.</summary>
 		static int StampText(int tool, string text, params string[] buttons)
 		{
@@ -22,10 +20,10 @@ namespace ZenneVio.RenmeVex.Tests
 			((ColorPicker)ui.Find("colorPicker")).Color = Color.Red;
 			foreach (string button in buttons) ui.Press(button);
 			ui.Find("txtInput").Text = text;
-			int before = ui.Count(Reddish);
+			int before = ui.Count(Ui.Reddish);
 			Ui.Call(ui.Area, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 300, 250, 0));
 			ui.Drag(new Point(300, 250));
-			int added = ui.Count(Reddish) - before;
+			int added = ui.Count(Ui.Reddish) - before;
 			ui.Form.Close();
 			return added;
 		}

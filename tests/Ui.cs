@@ -80,6 +80,8 @@ namespace ZenneVio.RenmeVex.Tests
 			Application.DoEvents();
 		}
 
+		public static bool Reddish(Color c) { return c.R > 150 && c.G < 100 && c.B < 100; }
+
 		/// <summary>Counts the picture's pixels that the test accepts.</summary>
 		public int Count(Func<Color, bool> accept)
 		{
