@@ -14,19 +14,19 @@ namespace ZenneVio.RenmeVex.Tests
 		const int SlideShow = 7;
 		readonly Color[] _colors = { Color.Red, Color.Lime, Color.Blue };
 
-		/// <summary>Saves one plain picture per colour, with an unreadable file in place of the one at the index (-1 for none).</summary>
+		/// <summary>Saves one plain picture per colour, with an unreadable file put in at the index (-1 for none).</summary>
 		string[] Pictures(int unreadable)
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "slides" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
-			string[] files = new string[_colors.Length];
-			for (int i = 0; i < files.Length; i++)
+			string[] files = new string[_colors.Length + (unreadable < 0 ? 0 : 1)];
+			for (int i = 0, c = 0; i < files.Length; i++)
 			{
 				files[i] = Path.Combine(folder, i + ".png");
 				if (i == unreadable) { File.WriteAllText(files[i], "not a picture"); continue; }
 				using (Bitmap picture = new Bitmap(80, 60))
 				{
-					using (Graphics g = Graphics.FromImage(picture)) g.Clear(_colors[i]);
+					using (Graphics g = Graphics.FromImage(picture)) g.Clear(_colors[c++]);
 					picture.Save(files[i], ImageFormat.Png);
 				}
 			}
@@ -88,12 +88,11 @@ namespace ZenneVio.RenmeVex.Tests
 			SlideShowForm show = Open(Pictures(1));
 			Press(show, "Play");
 			Press(show, "Pause");
-			Color first = Shown(show);
+			Assert.Equal(Color.Red.ToArgb(), Shown(show).ToArgb());
 			Press(show, "Next");
-			Color second = Shown(show);
-			Assert.NotEqual(first.ToArgb(), second.ToArgb());
-			foreach (Color c in new[] { first, second })
-				Assert.True(c.ToArgb() == Color.Red.ToArgb() || c.ToArgb() == Color.Blue.ToArgb());
+			Assert.Equal(Color.Lime.ToArgb(), Shown(show).ToArgb());
+			Press(show, "Previous");
+			Assert.Equal(Color.Red.ToArgb(), Shown(show).ToArgb());
 			show.Close();
 		}
 

@@ -63,13 +63,14 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             m_imageIndex++;
             movingImage = LoopForValidImage(m_imageFiles.Length);
             // On the first run the show starts from a blank client-sized bitmap. The index steps
-            // back so the start picture is the one that moves in. For example, with startIndex 2
-            // the index reaches 3 and then drops back to 2.
+            // back and walks backward over unreadable files, so the start picture is the one that
+            // moves in. For example, with startIndex 2 the index reaches 3 and then drops back to
+            // 2; with startIndex 0 and 1 unreadable, it reaches 2 and walks back over 1 to 0.
             if (isFirst)
             {
                 initImage=new Bitmap(this.m_ClientSize.Width,this.m_ClientSize.Height);
                 m_imageIndex--;
-                movingImage = LoopForValidImage(m_imageFiles.Length);
+                movingImage = ReverseLoopForValidImage(m_imageFiles.Length);
                 isFirst = false;
             }
             if (initImage != null && movingImage != null)
@@ -256,15 +257,17 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
 
         /// <summary>
         /// m_imageIndex points at the picture on screen, and DoSlideShow moves from that index to
-        /// the next one, so stepping back two shows the previous picture. For example, showing 5
-        /// gives a transition from 3 to 4. With 10 files, showing 0 gives 8, a transition from 8 to
-        /// 9.
+        /// the next readable one, so stepping back two readable pictures shows the previous one.
+        /// For example, showing 5 gives a transition from 3 to 4; with 4 unreadable, from 2 to 3.
+        /// With 10 files, showing 0 gives 8, a transition from 8 to 9.
         /// </summary>
         public void GoPreviousImage()
         {
-            m_imageIndex = m_imageIndex - 2;
-            if (m_imageIndex < 0)
-                m_imageIndex = m_imageFiles.Length + m_imageIndex;
+            for (int i = 0; i < 2; i++)
+            {
+                m_imageIndex--;
+                ReverseLoopForValidImage(m_imageFiles.Length);
+            }
             bNavigating = true;
             if (m_effect != null && !m_effect.Completed)
                 m_effect.Abort();
