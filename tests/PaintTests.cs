@@ -11,11 +11,7 @@ namespace ZenneVio.RenmeVex.Tests
 		[Fact]
 		public void MarkerDragDrawsALineInThePickedColour()
 		{
-			Ui ui = new Ui();
-			ui.Tool(Paint);
-			((ColorPicker)ui.Find("colorPicker")).Color = Color.Red;
-			ui.Drag(new Point(100, 100), new Point(150, 100), new Point(200, 100));
-			Assert.True(ui.Count(Ui.Reddish) > 10);
+			Assert.True(RedLine(Paint).Count(Ui.Reddish) > 10);
 		}
 
 		static Ui RedLine(int tool)
