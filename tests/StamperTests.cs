@@ -93,11 +93,22 @@ namespace ZenneVio.RenmeVex.Tests
 		}
 
 		[Fact]
-		public void ChildNameAddsAPhotoStampThatStamps()
+		public void ListAtItsDefaultSizePicksTheClickedStamp()
 		{
+			StamperListView list = new StamperListView();
+			Ui.Call(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 10, 0));
+			Assert.Same(StamperItem.Stampers[1], list.SelectedStamper);
+		}
+
+		[Fact]
+		public void ChildNameAddsAPhotoStampThatIsSelectedAndStamps()
+		{
+			Ui ui = new Ui();
+			ui.Tool(Stamper);
 			PCCfgObject.ChildName1 = "Ann";
 			try
 			{
+				Assert.True(((StamperListView)ui.Find("stamperListView")).SelectedStamper.ChildItem);
 				Assert.True(Stamp(Stamper, 5, null) > 0);
 				Assert.Equal(6, StamperItem.Stampers.Count);
 				Assert.True(StamperItem.Stampers[5].ChildItem);

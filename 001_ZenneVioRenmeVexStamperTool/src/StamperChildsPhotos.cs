@@ -17,15 +17,16 @@ namespace ZenneVio.RenmeVex.StamperTool
 
         #region [ Private ]
         static string imageFolder;
+        static Font imageFont;
 
         static int ImagesWidth {get{return 512;}}
 
         static int ImagesHeight  { get { return 512; } }
 
         /// <summary>
-        /// Each read builds a new Tahoma 42 Font, so every use gets its own instance.
+        /// The Tahoma 42 Font is built on the first read and shared by every later use.
         /// </summary>
-        static Font ImageFont { get { return new Font("Tahoma", 42); } }
+        static Font ImageFont { get { return imageFont ?? (imageFont = new Font("Tahoma", 42)); } }
 
         static string ImageTemplate { get { return null; } }
 
@@ -134,6 +135,8 @@ namespace ZenneVio.RenmeVex.StamperTool
             //image saving
             img.Save(targetFullName);
               
+            drawBrush.Dispose();
+            graphic.Dispose();
             img.Dispose();
             fromImage.Dispose();
         }

@@ -189,11 +189,11 @@ namespace ZenneVio.RenmeVex.StamperTool
             // it catches reach the caller of LoadStampers.
             List<StamperInfo> stampers = LoadConfig();
 
-            // The try wraps the whole loop: one failing entry stops loading, and the stampers
-            // gathered before it are returned.
-            try
+            // Each entry has its own try: a failing entry is logged and skipped, and the entries
+            // after it are still loaded.
+            foreach (StamperInfo info in stampers)
             {
-                foreach (StamperInfo info in stampers)
+                try
                 {
                     string filePath = string.Format(
                         "{0}/{1}", Folder.GetStampersFolder(), info.name);
@@ -201,13 +201,13 @@ namespace ZenneVio.RenmeVex.StamperTool
                     if (System.IO.File.Exists(filePath))
                     {
                         string thumbFile = info.name;
-                        // The thumbnail name inserts "_t" before the last dot, cuts at the first
-                        // dot and adds ".jpg". So "cat.png" gives "cat_t.jpg", while "a.b.png"
-                        // gives "a.jpg". A name with no dot makes Insert throw, which ends the
-                        // loop.
+                        // The thumbnail name inserts "_t" before the last dot, cuts at that dot
+                        // and adds ".jpg". So "cat.png" gives "cat_t.jpg", and "a.b.png" gives
+                        // "a.b_t.jpg". A name with no dot makes Insert throw, which skips the
+                        // entry.
                         string thumbName =
                             thumbFile.Insert(thumbFile.LastIndexOf("."), "_t");
-                        thumbName = thumbName.Substring(0, thumbName.IndexOf(".")) + ".jpg";
+                        thumbName = thumbName.Substring(0, thumbName.LastIndexOf(".")) + ".jpg";
 
                         string thumbPath = string.Format(
                                 "{0}/{1}", Folder.GetStampersFolder(), thumbName);
@@ -240,10 +240,10 @@ namespace ZenneVio.RenmeVex.StamperTool
                         Trace.Warning("The stamper {0} is not valid.", info.name, filePath);
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                Trace.Error("Can not load stampers DB", ex);
+                catch (Exception ex)
+                {
+                    Trace.Error("Can not load stampers DB", ex);
+                }
             }
             Trace.Information("End loading stampers.");
             return result;

@@ -262,7 +262,10 @@ namespace ZenneVio.RenmeVex.StamperTool
             }
 
             Rectangle rt = new Rectangle(0, 0, Width - 1, Height - 1);
-            e.Graphics.DrawRectangle(new Pen(FrameColor), rt);
+            using (Pen framePen = new Pen(FrameColor))
+            {
+                e.Graphics.DrawRectangle(framePen, rt);
+            }
         }
 
         private void StamperListView_SizeChanged(object sender, EventArgs e)
@@ -282,11 +285,16 @@ namespace ZenneVio.RenmeVex.StamperTool
             if (!selectedFirst)
             {
                 // Count is read after removal and before the photo stamps are added, so this
-                // selects the last file stamp: with 12 file stamps it is index 11.
-                selectedPosition = StamperItem.Stampers.Count - 1;
+                // selects the first photo stamp: with 12 file stamps it is index 12.
+                selectedPosition = StamperItem.Stampers.Count;
             }
 
             List<StamperItem> childs = StamperItem.LoadChildStampers();
+            // With no photo stamp the first stamp is selected.
+            if (childs.Count == 0)
+            {
+                selectedPosition = 0;
+            }
 
             foreach (StamperItem item in childs)
             {
@@ -345,8 +353,8 @@ namespace ZenneVio.RenmeVex.StamperTool
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.DoubleBuffered = true;
             this.Name = "StamperListView";
-            this.Size = new System.Drawing.Size(226, 465);
             this.SizeChanged += new System.EventHandler(this.StamperListView_SizeChanged);
+            this.Size = new System.Drawing.Size(226, 465);
             this.ResumeLayout(false);
         }
 
@@ -395,12 +403,13 @@ namespace ZenneVio.RenmeVex.StamperTool
 
         protected override void Dispose(bool disposing)
         {
-            // On an explicit Dispose the designer container is released, then the base class
-            // disposes the control.
+            // On an explicit Dispose the designer container is released and the ChildChange
+            // handler detached, then the base class disposes the control.
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
+            PCCfgObject.ChildChange -= new EventHandler(PCCfgObject_ChildChange);
             base.Dispose(disposing);
         }
     }

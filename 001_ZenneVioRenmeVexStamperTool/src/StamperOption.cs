@@ -50,11 +50,13 @@ namespace ZenneVio.RenmeVex.StamperTool
                     CursorTool.DestroyIcon(_cursor.Handle);
                     _cursor.Dispose();
                 }
-                Bitmap bitmap = CursorTool.TransparentBitmap(_bitmap, 0.8F);
-                // The hotspot is the bitmap's center, matching how OnMouseDown centers the stamp:
-                // a 64x48 bitmap gets hotspot (32, 24).
-                _cursor = CursorTool.CreateCursor(bitmap,
-                                    _bitmap.Width / 2, _bitmap.Height / 2);
+                using (Bitmap bitmap = CursorTool.TransparentBitmap(_bitmap, 0.8F))
+                {
+                    // The hotspot is the bitmap's center, matching how OnMouseDown centers the
+                    // stamp: a 64x48 bitmap gets hotspot (32, 24).
+                    _cursor = CursorTool.CreateCursor(bitmap,
+                                        _bitmap.Width / 2, _bitmap.Height / 2);
+                }
             }
         }
 
@@ -72,9 +74,11 @@ namespace ZenneVio.RenmeVex.StamperTool
                 }
                 // Only frame 0 shapes the cursor and its center hotspot, so the array needs at
                 // least one element; an empty array throws here.
-                Bitmap bitmap = CursorTool.TransparentBitmap(_bitmaps[0], 0.8F);
-                _cursor = CursorTool.CreateCursor(bitmap,
-                                    _bitmaps[0].Width / 2, _bitmaps[0].Height / 2);
+                using (Bitmap bitmap = CursorTool.TransparentBitmap(_bitmaps[0], 0.8F))
+                {
+                    _cursor = CursorTool.CreateCursor(bitmap,
+                                        _bitmaps[0].Width / 2, _bitmaps[0].Height / 2);
+                }
             }
         }
 
