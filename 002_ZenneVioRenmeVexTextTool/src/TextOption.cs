@@ -153,6 +153,11 @@ namespace ZenneVio.RenmeVex.TextTool
 			{
 				if (_bitmap != null) _bitmap.Dispose();
 				_bitmap = null;
+				if (_cursor != null && _cursor != Cursors.Default)
+				{
+					CursorTool.DestroyIcon(_cursor.Handle);
+					_cursor.Dispose();
+				}
 				_cursor = null;
 
 				return;
@@ -168,7 +173,8 @@ namespace ZenneVio.RenmeVex.TextTool
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Near;
 			sf.LineAlignment = StringAlignment.Near;
-			g.DrawString(_value, _font, new SolidBrush( _color), 0.0f, 0.0f);
+			using (SolidBrush brush = new SolidBrush( _color))
+				g.DrawString(_value, _font, brush, 0.0f, 0.0f);
 
 			if (_bitmap != null) _bitmap.Dispose();
 			// A clone is rotated because bmp itself is disposed in the finally block.
@@ -176,10 +182,10 @@ namespace ZenneVio.RenmeVex.TextTool
 
 			try
 			{
-                if (_cursor != null)
+                if (_cursor != null && _cursor != Cursors.Default)
 				{
 					// The icon handle created by GetHicon is destroyed before the old cursor is
-					// disposed.
+					// disposed; the shared default cursor left by a failed build is kept.
 					CursorTool.DestroyIcon(_cursor.Handle);
 					_cursor.Dispose();
 				}

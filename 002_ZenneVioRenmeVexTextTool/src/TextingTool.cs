@@ -65,7 +65,7 @@ namespace ZenneVio.RenmeVex.TextTool
 		public static void LoadFonts()
 		{
 			List<string> names = new List<string>();
-			InstalledFontCollection fonts = new InstalledFontCollection();  
+			using (InstalledFontCollection fonts = new InstalledFontCollection())
 			foreach (FontFamily font in fonts.Families)
 			{
                 // A family is kept only if it supports regular, bold, italic and underline, so any
