@@ -70,6 +70,23 @@ namespace ZenneVio.RenmeVex.Tests
 			Assert.Equal(Color.FromArgb(215, 165, 75).ToArgb(), At(ui, 3).ToArgb());
 		}
 
+		class FailingEffect : ZenneVio.RenmeVex.EffectTool.IEffectBase
+		{
+			public string Name { get { return "Failing"; } }
+			public string ToolTips { get { return ""; } }
+			public Bitmap Render(Bitmap input) { throw new ArgumentException("cannot handle this picture"); }
+		}
+
+		[Fact]
+		public void AFailingEffectLeavesThePictureAndClosesTheDialog()
+		{
+			Ui ui = Start();
+			Ui.Call(ui.Options.Controls[0], "Render", new FailingEffect());
+			Assert.Equal(0, Changed(ui));
+			Assert.False(ProcessingDlg.Instance.Visible);
+			Assert.Null(ui.Area.ActiveOption);
+		}
+
 		[Fact]
 		public void EveryOtherEffectChangesThePictureAndTheDialogCloses()
 		{

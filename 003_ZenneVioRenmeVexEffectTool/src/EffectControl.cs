@@ -615,8 +615,16 @@ namespace ZenneVio.RenmeVex.EffectTool
                     SfxSound.Play("SFX016");
                     DrawArea.BeginCustomDraw();
                     // The current back image is cast to Bitmap, handed to the effect, and the
-                    // returned image becomes the new back image.
-                    DrawArea.BackImage = (Image)baseEffect.Render((Bitmap)DrawArea.BackImage);
+                    // returned image becomes the new back image. An effect that fails is logged
+                    // and leaves the picture as it was, and the dialog is still closed.
+                    try
+                    {
+                        DrawArea.BackImage = (Image)baseEffect.Render((Bitmap)DrawArea.BackImage);
+                    }
+                    catch (Exception ex)
+                    {
+                        Trace.Error("Can not render the effect {0}", ex.ToString());
+                    }
                     DrawArea.EndCustomDraw(true);
                     DrawArea.ActiveOption = null;
                    

@@ -58,6 +58,7 @@ namespace ZenneVio.RenmeVex.EffectTool
                0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
 
             g.Dispose();
+            attributes.Dispose();
             return newBitmap;
         }
         #endregion
