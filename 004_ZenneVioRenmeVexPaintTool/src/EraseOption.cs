@@ -193,9 +193,8 @@ namespace ZenneVio.RenmeVex.PaintTool
 
 		public EraseOption(EraseType type)
 		{
-			// The field is set directly without the setter, so CursorSizeType stays LargeCircle
-			// until Type is assigned.
-			_type = type;
+			// The setter also sets CursorSizeType, so the circle size and cursor follow the type.
+			Type = type;
 		}
 
 		public override void OnMouseDown(DrawEngine.DrawArea drawArea, System.Windows.Forms.MouseEventArgs e)

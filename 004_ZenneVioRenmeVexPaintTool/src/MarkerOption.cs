@@ -118,10 +118,9 @@ namespace ZenneVio.RenmeVex.PaintTool
 		{
 			 
 			System.Drawing.Drawing2D.GraphicsPath p = new System.Drawing.Drawing2D.GraphicsPath();
-			// Equal points give a circle of diameter 2*pressure whose bounding box has its
-			// top-left corner at the point.
+			// Equal points give a circle of diameter 2*pressure centred on the point.
 			if (start.X==end.X && start.Y==end.Y)
-				p.AddEllipse(start.X, start.Y, pressure * 2, pressure * 2);
+				p.AddEllipse(start.X - pressure, start.Y - pressure, pressure * 2, pressure * 2);
 			else if(start.X!=end.X && start.Y==end.Y)
 			{
 				// For a horizontal segment the edges lie at y-pressure and y+pressure. The cap
@@ -236,8 +235,8 @@ namespace ZenneVio.RenmeVex.PaintTool
 		{
 			// Uses the traced event location, so the same routine serves both move and release.
 			Point ppt = drawArea.TraceDrawAreaPoint(e.Location);
-			System.Drawing.Drawing2D.GraphicsPath p =GetLinePath(ppt,_lastPoint);
-			drawArea.Graphics.FillPath(Brush, p);
+			using (System.Drawing.Drawing2D.GraphicsPath p =GetLinePath(ppt,_lastPoint))
+				drawArea.Graphics.FillPath(Brush, p);
 			//局部刷新
 			Rectangle rect = PointsToRectangle(ppt, _lastPoint);
 			// The 5-pixel padding covers the 4.5-pixel half-width that reaches past the box of the

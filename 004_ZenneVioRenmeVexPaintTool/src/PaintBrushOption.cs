@@ -205,6 +205,7 @@ namespace ZenneVio.RenmeVex.PaintTool
             // skipped there.
             if (_bitmap != null)
             {
+                _bitmap.Dispose();
                 _bitmap = BitmapHelper.ChangeBrush(_OrgBitmap, color);
             }
             if (_bitmapSet.Count > 0)
@@ -213,6 +214,7 @@ namespace ZenneVio.RenmeVex.PaintTool
                 {
                     // Each frame is recoloured from a clone of its original, so repeated colour
                     // changes do not build on one another.
+                    _bitmapSet[i].Dispose();
                     _bitmapSet[i] = BitmapHelper.ChangeBrush(_bitmapSetOrg[i].Clone() as Bitmap, color);
                 }
             }

@@ -53,14 +53,14 @@ namespace ZenneVio.RenmeVex.PaintTool
 		protected Cursor CreateCursor( Image back, Image change, Color color, int x, int y )
 		{
 			// Drawing goes onto a copy, so the image passed in is not altered.
-			Image backImage = new Bitmap( back );
-			Graphics g = Graphics.FromImage( backImage );
+			using ( Image backImage = new Bitmap( back ) )
+			using ( Graphics g = Graphics.FromImage( backImage ) )
+			using ( Image modifier = BitmapHelper.ChangeBrush( (Bitmap)change, color ) )
+			{
+				g.DrawImage( modifier, 0, 0 );
 
-			Image modifier = BitmapHelper.ChangeBrush( (Bitmap)change, color );
-
-			g.DrawImage( modifier, 0, 0 );
-
-			return CursorTool.CreateCursor( (Bitmap)backImage, x, y );
+				return CursorTool.CreateCursor( (Bitmap)backImage, x, y );
+			}
 		}
 	}
 }

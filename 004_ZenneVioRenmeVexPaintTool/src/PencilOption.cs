@@ -97,7 +97,8 @@ namespace ZenneVio.RenmeVex.PaintTool
 			// A one-pixel horizontal line at the release point leaves a visible dot even after a
 			// click with no movement.
 			Point start=new Point(p.X+1,p.Y);
-			drawArea.Graphics.DrawLine(new Pen(Brush), p, start);
+			using (Pen pen = new Pen(Brush))
+				drawArea.Graphics.DrawLine(pen, p, start);
 			base.OnMouseUp(drawArea, e);
 		}
 	}

@@ -20,6 +20,10 @@ namespace ZenneVio.RenmeVex.PaintTool
 		delegate void DelgateRefresh();
 
 		private Point _lastPoint;
+		/// <summary>
+		/// One generator for all puffs, so puffs drawn in the same tick do not repeat one pattern.
+		/// </summary>
+		private Random ran = new Random();
 
 		/// <summary>
 		/// Area of each puff; the width sets the circle's diameter and width times height sets how
@@ -180,7 +184,6 @@ namespace ZenneVio.RenmeVex.PaintTool
 		}
 		private void RandomPoint(Point currentPoint)
 		{
-			Random ran = new Random();
 			Rectangle rect=Rectangle.Empty;
 			int minx = currentPoint.X - Size.Width / 2;
 			int maxx = currentPoint.X + Size.Width / 2;
