@@ -44,11 +44,11 @@ namespace ZenneVio.RenmeVex.Tests
 			return show;
 		}
 
-		static void Press(SlideShowForm show, string text)
+		static void Press(SlideShowForm show, string text, int wait = 800)
 		{
 			foreach (Control c in ((Control)Ui.Get(show, "_bar")).Controls)
 				if (c.Text == text) Ui.Click(c);
-			Thread.Sleep(800);
+			Thread.Sleep(wait);
 		}
 
 		static Color Shown(SlideShowForm show)
@@ -83,9 +83,22 @@ namespace ZenneVio.RenmeVex.Tests
 		}
 
 		[Fact]
-		public void UnreadablePictureIsSkipped()
+		public void ResumeDuringATransitionStartsNoSecondShow()
 		{
-			SlideShowForm show = Open(Pictures(1));
+			SlideShowForm show = Open(Pictures(-1));
+			((ComboBox)Ui.Get(show, "_speed")).SelectedItem = "Middle";
+			Press(show, "Play");
+			Press(show, "Pause", 0);
+			Press(show, "Resume", 1600);
+			Assert.Equal(Color.Red.ToArgb(), Shown(show).ToArgb());
+			show.Close();
+		}
+
+		[Fact]
+		public void UnreadableOrDeletedPictureIsSkipped()
+		{
+			string[] files = Pictures(1);
+			SlideShowForm show = Open(files);
 			Press(show, "Play");
 			Press(show, "Pause");
 			Assert.Equal(Color.Red.ToArgb(), Shown(show).ToArgb());
@@ -93,6 +106,9 @@ namespace ZenneVio.RenmeVex.Tests
 			Assert.Equal(Color.Lime.ToArgb(), Shown(show).ToArgb());
 			Press(show, "Previous");
 			Assert.Equal(Color.Red.ToArgb(), Shown(show).ToArgb());
+			File.Delete(files[2]);
+			Press(show, "Next");
+			Assert.Equal(Color.Blue.ToArgb(), Shown(show).ToArgb());
 			show.Close();
 		}
 

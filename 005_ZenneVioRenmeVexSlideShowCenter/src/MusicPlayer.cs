@@ -32,13 +32,20 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         {
             if (music == null)
                 return;
+            if (m_backgroundMusic != null)
+                m_backgroundMusic.OnNextFileChanged -= new NextFileChangedHandler(m_backgroundMusic_OnNextFileChanged);
             m_backgroundMusic = music;
             m_backgroundMusic.OnNextFileChanged += new NextFileChangedHandler(m_backgroundMusic_OnNextFileChanged);
             
+            // A player from an earlier Play stops before its file is closed.
+            if (m_Player != null)
+                m_Player.Dispose();
             CloseFile();
             try
             {
+                // Kept in the field at once, so the catch below closes it whatever fails.
                 WaveStream WaveFile = new WaveStream(m_backgroundMusic.StartFile);
+                m_AudioStream = WaveFile;
                 m_backgroundMusic.GetNextFile();
                 if (WaveFile.Length <= 0)
                 {
@@ -52,11 +59,10 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                 {
                     throw new Exception("Olny PCM files are supported");
                 }
-
-                m_AudioStream = WaveFile;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Trace.Warning("exception when open file {0}", e.ToString());
                 CloseFile();
             }
 
@@ -71,7 +77,8 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
 
         /// <summary>
         /// Waits until Filler signals that the current stream ran short. It then opens the next
-        /// stream and releases Filler through m_AutoReset2.
+        /// stream and releases Filler through m_AutoReset2; a file that cannot be opened leaves no
+        /// next stream, and Filler is released all the same.
         /// </summary>
         void m_backgroundMusic_OnNextFileChanged()
         {
@@ -79,7 +86,15 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             m_AutoReset.WaitOne();
             if (m_NextStream != null)
                 m_NextStream.Close();
-            m_NextStream = new WaveStream(strFilePath);
+            try
+            {
+                m_NextStream = new WaveStream(strFilePath);
+            }
+            catch (Exception e)
+            {
+                m_NextStream = null;
+                Trace.Warning("exception when open next file {0}", e.ToString());
+            }
             m_AutoReset2.Set();
             m_AutoReset.Reset();
         }
@@ -92,6 +107,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
 
         /// <summary>
         /// Both events are set so that neither Filler nor the file-change handler stays blocked.
+        /// Once the player is gone, both streams are closed and the handler is detached.
         /// </summary>
         public void Stop()
         {
@@ -109,6 +125,12 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                     m_Player = null;
                 }
             }
+            CloseFile();
+            if (m_NextStream != null)
+                m_NextStream.Close();
+            m_NextStream = null;
+            if (m_backgroundMusic != null)
+                m_backgroundMusic.OnNextFileChanged -= new NextFileChangedHandler(m_backgroundMusic_OnNextFileChanged);
         }
 
         public void CloseFile()
@@ -132,8 +154,8 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
 
         /// <summary>
         /// Must supply exactly size bytes to the native buffer. When a read comes up short, it
-        /// blocks until the next stream is ready and continues from it. With no stream it writes
-        /// silence.
+        /// blocks until the next stream is ready, closes the spent one and continues from the
+        /// next. With no stream, or no next one after the wait, it writes silence.
         /// </summary>
         private void Filler(IntPtr data, int size)
         {
@@ -158,10 +180,18 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                         m_AutoReset2.Reset();
                         m_AutoReset.Set();
                         m_AutoReset2.WaitOne();
+                        m_AudioStream.Close();
                         if (m_NextStream != null)
                         {
                             m_AudioStream = m_NextStream;
+                            m_NextStream = null;
                             m_backgroundMusic.GetNextFile();
+                        }
+                        else
+                        {
+                            // The closed stream can no longer be read, so this call and the
+                            // later ones end with silence instead of waiting again.
+                            break;
                         }
                     }
 

@@ -27,6 +27,10 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         PlayState m_playState;
         bool isFirst=true;
         bool bNavigating = false; 
+        // True from the start of a transition until DoNextShow ends the chain; read and written
+        // under m_stateLock together with the play state, so Resume starts no second chain.
+        bool m_running;
+        readonly object m_stateLock = new object();
         static SoundPlayer m_previewSoundPlayer;
         ZenneVio.RenmeVex.Utils.Mp3WmaPlayer mwPlayer = ZenneVio.RenmeVex.Utils.Mp3WmaPlayer.GetPlayer();
 
@@ -54,6 +58,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             }
             m_effect = effect;
             m_effect.OnCompleted += DoNextShow;
+            m_running = true;
             m_effect.ClientSize = m_ClientSize;
             m_effect.DrawingGraphics = m_graphics;
             
@@ -68,6 +73,9 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             // 2; with startIndex 0 and 1 unreadable, it reaches 2 and walks back over 1 to 0.
             if (isFirst)
             {
+                // The two pictures loaded above are not shown on the first run, so they are freed.
+                if (initImage != null) initImage.Dispose();
+                if (movingImage != null) movingImage.Dispose();
                 initImage=new Bitmap(this.m_ClientSize.Width,this.m_ClientSize.Height);
                 m_imageIndex--;
                 movingImage = ReverseLoopForValidImage(m_imageFiles.Length);
@@ -109,7 +117,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         /// </summary>
         private void DoNextShow()
         {
-            if (m_playState == PlayState.Playing)
+            if (KeepShowing())
             {
                 int iInterval = GetTimerInterval(m_speed);
                 int iIncrement = iInterval / 50;
@@ -119,7 +127,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                         break;
                     Thread.Sleep(50);
                 }
-                if (m_playState == PlayState.Playing)
+                if (KeepShowing())
                 {
                     // A transition reached by navigation always uses the Normal effect.
                     if(bNavigating)
@@ -131,6 +139,19 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             // The flag is cleared whether or not another transition was started, and also after a
             // step taken while paused, so a later resume still waits its interval.
             bNavigating = false;
+        }
+
+        /// <summary>
+        /// Tells whether the show goes on and records the answer as m_running, in one step with
+        /// Resume's change of the play state.
+        /// </summary>
+        private bool KeepShowing()
+        {
+            lock (m_stateLock)
+            {
+                m_running = m_playState == PlayState.Playing;
+                return m_running;
+            }
         }
 
         #region Public methods
@@ -148,9 +169,10 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                 OnStopped();
                 return;
             }
+            // Playing is set before the thread starts, so the first effect's completion sees it.
+            m_playState = PlayState.Playing;
             Thread t = new Thread(DoSlideShow);
             t.Start();
-            m_playState = PlayState.Playing;
 
             try
             {
@@ -210,19 +232,30 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         }
 
         /// <summary>
-        /// The next transition starts on a new thread right away. Music resumes only if it was
+        /// A chain still running, with its effect unfinished or its wait not yet given up, goes
+        /// on by itself; else the next transition starts on a new thread right away. A step taken
+        /// while paused was shown already, so it no longer counts. Music resumes only if it was
         /// paused.
         /// </summary>
         public void Resume()
         {
             Trace.Information("Slideshow engine: resume");
-            m_playState = PlayState.Playing;
-            Thread t = new Thread(DoSlideShow);
-            t.Start();
+            lock (m_stateLock)
+            {
+                m_playState = PlayState.Playing;
+                bNavigating = false;
+                if (!m_running)
+                {
+                    m_running = true;
+                    Thread t = new Thread(DoSlideShow);
+                    t.Start();
+                }
+            }
             if ((mwPlayer != null) && (mwPlayer.IsPaused()))
             {
                 mwPlayer.Play(true);
             }
+            OnResumed();
         }
 
         /// <summary>
@@ -313,8 +346,8 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                     if (GetImage(file, out img))
                     {
                         iCount++;
-                        img.Dispose();
                     }
+                    img.Dispose();
                     if (iCount > 1)
                         break;
                 }
@@ -343,6 +376,12 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         {
             if (Stopped != null)
                 Stopped();
+        }
+
+        protected void OnResumed()
+        {
+            if (Resumed != null)
+                Resumed();
         }
         #endregion
     
@@ -405,6 +444,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             {
                 if (GetImage(m_imageFiles[m_imageIndex], out img))
                     return img;
+                img.Dispose();
                 if (!m_InvalidIndex.Contains(m_imageIndex))
                     m_InvalidIndex.Add(m_imageIndex);
                 m_imageIndex++;
@@ -449,6 +489,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             {
                 if (GetImage(m_imageFiles[m_imageIndex], out img))
                     return img;
+                img.Dispose();
                 if (!m_InvalidIndex.Contains(m_imageIndex))
                     m_InvalidIndex.Add(m_imageIndex);
                 m_imageIndex--;
@@ -465,9 +506,9 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         }
 
         /// <summary>
-        /// Image.FromFile reports unsupported or corrupt formats as OutOfMemoryException. Only that
-        /// exception is caught, so other exceptions, such as a missing file, reach the caller. On
-        /// failure a placeholder 800x600 bitmap is still handed out, but the method returns false.
+        /// Image.FromFile reports unsupported or corrupt formats as OutOfMemoryException, and a
+        /// missing or unreadable file as another exception; all of them are caught. On failure a
+        /// placeholder 800x600 bitmap is still handed out, but the method returns false.
         /// </summary>
         private bool GetImage(string filename, out Image image)
         {
@@ -478,11 +519,11 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                 image = Image.FromFile(filename);
                 bRet = true;
             }
-            catch (OutOfMemoryException e)
+            catch (Exception e)
             {
                 image = new Bitmap(800, 600);
                 bRet = false;
-                Trace.Error("GetImage OutOfMemoryException", e);
+                Trace.Error("GetImage {0}", e.ToString());
             }
             return bRet;
         }

@@ -106,6 +106,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             _engine.ClientSize = _screen.Size;
             _engine.Stopped += delegate { SetStatus("Stopped"); };
             _engine.Paused += delegate { SetStatus("Paused"); };
+            _engine.Resumed += delegate { SetStatus("Playing"); };
             _status.Text = "Playing";
             _engine.Play(Selected<SlideShowEffectType>(_effect), Selected<BackgroundMusicType>(_music), Selected<SlideShowTransitionSpeed>(_speed));
         }
