@@ -76,7 +76,7 @@ namespace ZenneVio.RenmeVex.DrawEngine
 		/// <summary>
 		/// The part of the client area that the last drawing changed.
 		/// </summary>
-		public Rectangle ClipRectanlge { get; set; }
+		public Rectangle ClipRectangle { get; set; }
 
 		private Bitmap Picture
 		{
@@ -202,7 +202,7 @@ namespace ZenneVio.RenmeVex.DrawEngine
 		{
 			base.OnMouseMove(e);
 			if (_activeOption == null) return;
-			_activeOption.OnMousesMoving(this, e);
+			_activeOption.OnMouseMoving(this, e);
 			Cursor = _activeOption.Cursor;
 			_activeOption.OnMouseMove(this, e);
 		}

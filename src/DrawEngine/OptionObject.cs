@@ -52,7 +52,7 @@ namespace ZenneVio.RenmeVex.DrawEngine
 		/// <summary>
 		/// Called on every move before OnMouseMove, so an option can refresh its cursor.
 		/// </summary>
-		public virtual void OnMousesMoving(DrawArea drawArea, MouseEventArgs e)
+		public virtual void OnMouseMoving(DrawArea drawArea, MouseEventArgs e)
 		{
 		}
 

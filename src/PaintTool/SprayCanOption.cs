@@ -215,7 +215,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 			// repainted.
 			rect = RectangleFromCenter(currentPoint, Size.Width / 2);
 			rect = DrawArea.WorkAreaRect2ClientRect(rect);
-			DrawArea.ClipRectanlge = rect;
+			DrawArea.ClipRectangle = rect;
 			DrawArea.Invalidate(rect);
 		}
 	}

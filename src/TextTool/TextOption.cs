@@ -127,12 +127,12 @@ namespace ZenneVio.RenmeVex.TextTool
 		}
 
 		bool _bUpdateCursor;
-		public override void OnMousesMoving(DrawArea drawArea, MouseEventArgs e)
+		public override void OnMouseMoving(DrawArea drawArea, MouseEventArgs e)
 		{
 			if (_bUpdateCursor) 
 				UpdateCursor();
 
-			base.OnMousesMoving(drawArea, e);
+			base.OnMouseMoving(drawArea, e);
 		}
 		public override void OnMouseMove(DrawArea drawArea, MouseEventArgs e)
 		{
