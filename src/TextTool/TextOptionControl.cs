@@ -329,19 +329,19 @@ namespace ZenneVio.RenmeVex.TextTool
         private void txtInput_Enter(object sender, EventArgs e)
         {
             // The flag is cleared while the input box has focus and set again when it loses focus.
-            if (KeyBordHook.IslockedSpaceKye)
+            if (KeyBordHook.IsLockedSpaceKey)
             {
-                KeyBordHook.IslockedSpaceKye = false;
+                KeyBordHook.IsLockedSpaceKey = false;
             }
         }
 
         private void txtInput_Leave(object sender, EventArgs e)
         {
-            if (KeyBordHook.IslockedSpaceKye)
+            if (KeyBordHook.IsLockedSpaceKey)
             {
                 return;
             }
-            KeyBordHook.IslockedSpaceKye = true;
+            KeyBordHook.IsLockedSpaceKey = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -7,12 +7,12 @@ namespace ZenneVio.RenmeVex.Utils
 {
     public static class KeyBordHook
     {
-        private static bool _islockedSpaceKye = true;
+        private static bool _isLockedSpaceKey = true;
 
-        public static bool IslockedSpaceKye
+        public static bool IsLockedSpaceKey
         {
-            get { return _islockedSpaceKye; }
-            set { _islockedSpaceKye = value; }
+            get { return _isLockedSpaceKey; }
+            set { _isLockedSpaceKey = value; }
         }
     }
 }
