@@ -2,7 +2,7 @@
  * Holds the text settings and turns them into a stamp bitmap and a matching cursor. Setting the
  * font, colour, angle or text only raises a dirty flag. The next mouse-moving event rebuilds the
  * bitmap and cursor through UpdateCursor. UpdateCursor measures the text, draws it, rotates it by
- * Angel and makes a half-transparent cursor from the result. A mouse-down then draws that same
+ * Angle and makes a half-transparent cursor from the result. A mouse-down then draws that same
  * bitmap onto the draw area's graphics.
  */
 using System.Drawing;
@@ -44,16 +44,16 @@ namespace ZenneVio.RenmeVex.TextTool
 				_bUpdateCursor = true;
 			}
 		}
-		float _angel;
-		public float Angel
+		float _angle;
+		public float Angle
 		{
 			get
 			{
-				return _angel;
+				return _angle;
 			}
 			set
 			{
-				_angel = value;
+				_angle = value;
 				_bUpdateCursor = true;
 			}
 		}
@@ -115,7 +115,7 @@ namespace ZenneVio.RenmeVex.TextTool
 			Point ptCenter = this.Cursor.HotSpot;
 			// Shifting the point back by the hotspot places the stamped bitmap exactly where the
 			// cursor preview was shown.
-			pt.Offset( -ptCenter.X, -this.Cursor.HotSpot.Y);
+			pt.Offset( -ptCenter.X, -ptCenter.Y);
 
 			// With no bitmap there is nothing to stamp, and the base mouse-down handling is
 			// skipped as well.
@@ -178,7 +178,7 @@ namespace ZenneVio.RenmeVex.TextTool
 
 			if (_bitmap != null) _bitmap.Dispose();
 			// A clone is rotated because bmp itself is disposed in the finally block.
-			_bitmap = BitmapHelper.RotateImage(bmp.Clone() as Bitmap, this.Angel);
+			_bitmap = BitmapHelper.RotateImage(bmp.Clone() as Bitmap, this.Angle);
 
 			try
 			{

@@ -29,7 +29,7 @@ namespace ZenneVio.RenmeVex.TextTool
         /// Rotation in degrees, changed in 15-degree steps by the arrow buttons and reset to 0
         /// whenever the text changes.
         /// </summary>
-        protected float _angel;
+        protected float _angle;
         /// <summary>
         /// Starts at 18 to match btnSmall, which Initialize marks active, and the designer
         /// MaxLength of 100.
@@ -48,7 +48,7 @@ namespace ZenneVio.RenmeVex.TextTool
         /// Same point as btnDelete's designer location; the delete button is shifted left from here
         /// when the scroll bar shows.
         /// </summary>
-        private Point originalLocal = new Point(158, 75);
+        private Point originalLocation = new Point(158, 75);
         private IContainer components;
         protected ColorPicker colorPicker;
         protected ListBoxWithColorBorder lstFont;
@@ -183,8 +183,8 @@ namespace ZenneVio.RenmeVex.TextTool
                 _option.Value = txtInput.Text;
                 // Any edit, including a truncation from a size change, undoes rotation: after two
                 // right clicks (30) a typed key sets the angle back to 0.
-                _angel = 0f;
-                _option.Angel = _angel;
+                _angle = 0f;
+                _option.Angle = _angle;
             }
 
             //hoding point accroading scrollbar state
@@ -192,18 +192,18 @@ namespace ZenneVio.RenmeVex.TextTool
             {
                 // Keeps the delete button inside the visible area by moving it left by the scroll
                 // bar's width.
-                btnDelete.Location = new Point(originalLocal.X - SystemInformation.VerticalScrollBarWidth,
-                                                originalLocal.Y);
+                btnDelete.Location = new Point(originalLocation.X - SystemInformation.VerticalScrollBarWidth,
+                                                originalLocation.Y);
             }
             else
             {
-                btnDelete.Location = originalLocal;
+                btnDelete.Location = originalLocation;
             }
         }
 
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            _angel -= 15f;
+            _angle -= 15f;
             // Passing true updates only the option; the input box keeps its font and colour
             // because rotation is not shown there.
             Preview(true);
@@ -211,7 +211,7 @@ namespace ZenneVio.RenmeVex.TextTool
 
         private void btnRight_Click(object sender, EventArgs e)
         {
-            _angel += 15f;
+            _angle += 15f;
             Preview(true);
         }
 
@@ -232,13 +232,13 @@ namespace ZenneVio.RenmeVex.TextTool
         /// text. For example, 80 characters with Big chosen become the first 30. The truncation
         /// raises TextChanged, so the option's text is updated and its angle reset.
         /// </summary>
-        private void SetInputLength(int leg)
+        private void SetInputLength(int length)
         {
-            if (txtInput.Text.Length > leg)
+            if (txtInput.Text.Length > length)
             {
-                txtInput.Text = txtInput.Text.Substring(0, leg);
+                txtInput.Text = txtInput.Text.Substring(0, length);
             }
-            txtInput.MaxLength = leg;
+            txtInput.MaxLength = length;
         }
 
         private void Initialize()
@@ -262,33 +262,33 @@ namespace ZenneVio.RenmeVex.TextTool
         /// Styles the family does not offer are dropped rather than requested; for example, Bold on
         /// a family without a bold face yields Regular.
         /// </summary>
-        private void Preview(bool angle)
+        private void Preview(bool rotationOnly)
         {
             if (_option == null)
             {
                 return;
             }
-            FontStyle regular = FontStyle.Regular;
+            FontStyle style = FontStyle.Regular;
             FontFamily family = new FontFamily(_name);
             if (_Bold && family.IsStyleAvailable(FontStyle.Bold))
             {
-                regular |= FontStyle.Bold;
+                style |= FontStyle.Bold;
             }
             if (_Und && family.IsStyleAvailable(FontStyle.Underline))
             {
-                regular |= FontStyle.Underline;
+                style |= FontStyle.Underline;
             }
             if (_Ita && family.IsStyleAvailable(FontStyle.Italic))
             {
-                regular |= FontStyle.Italic;
+                style |= FontStyle.Italic;
             }
             // A rotation leaves the input box on the font it holds, so that one is not disposed.
-            if (_font != null && !angle)
+            if (_font != null && !rotationOnly)
             {
                 _font.Dispose();
             }
-            _font = new Font(family, _size, regular);
-            if (!angle)
+            _font = new Font(family, _size, style);
+            if (!rotationOnly)
             {
                 txtInput.Font = TextFont;
                 txtInput.ForeColor = TextColor;
@@ -296,7 +296,7 @@ namespace ZenneVio.RenmeVex.TextTool
             }
             _option.Font = TextFont;
             _option.Color = TextColor;
-            _option.Angel = _angel;
+            _option.Angle = _angle;
         }
 
         private void GetResources()
