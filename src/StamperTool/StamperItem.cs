@@ -217,7 +217,7 @@ namespace ZenneVio.RenmeVex.StamperTool
                         {
                             // The loaded image is scaled to 100x100 and disposed at once, which
                             // releases the file that Image.FromFile keeps open.
-                            Bitmap img = (Bitmap)Image.FromFile(thumbPath);
+                            Image img = Image.FromFile(thumbPath);
                             Bitmap tn = new Bitmap(img, 100, 100);
                             img.Dispose();
                             StamperItem item = new StamperItem(tn, info.name);

@@ -24,7 +24,7 @@ namespace ZenneVio.RenmeVex.StamperTool {
         /// Rotation in degrees, changed in 15-degree steps and reset to 0 when another stamp is
         /// picked; it is not wrapped, so two left clicks give -30.
         /// </summary>
-        private float _angel;
+        private float _angle;
         /// <summary>
         /// Source image of the selected stamp; every rebuild scales and rotates from it, so the
         /// angle is applied once to the original rather than stacking on earlier results.
@@ -96,7 +96,7 @@ namespace ZenneVio.RenmeVex.StamperTool {
         /// </summary>
         private void stamperListView_SelectedStamperChanged(object sender, EventArgs e) {
             _bitmap = (Bitmap)stamperListView.SelectedStamper.Image;
-            _angel = 0;
+            _angle = 0;
 
             UpdateStamper();
         }
@@ -117,18 +117,18 @@ namespace ZenneVio.RenmeVex.StamperTool {
 		}
 
 		private void btnLeft_Click(object sender, EventArgs e) {
-			_angel -= 15;
+			_angle -= 15;
 			UpdateStamper();
 		}
 
 		private void btnRight_Click(object sender, EventArgs e) {
-			_angel += 15;
+			_angle += 15;
 			UpdateStamper();
 		}
 
         #region private methods
 		/// <summary>
-		/// Rebuilds the stamper output from _bitmap, _size and _angel; skipped when either the
+		/// Rebuilds the stamper output from _bitmap, _size and _angle; skipped when either the
 		/// source bitmap or the option is missing.
 		/// </summary>
 		private void UpdateStamper() {
@@ -174,13 +174,13 @@ namespace ZenneVio.RenmeVex.StamperTool {
                         // Selecting the active frame changes what new Bitmap(_bitmap, size)
                         // copies, so it must come before the copy.
                         _bitmap.SelectActiveFrame(fd, i);
-                        bitmaps[i] = BitmapHelper.RotateImage(new Bitmap(_bitmap, size), _angel);
+                        bitmaps[i] = BitmapHelper.RotateImage(new Bitmap(_bitmap, size), _angle);
                     }
 
 					_stamper.Bitmaps = bitmaps;
                     _stamper.Durations = durations;
 				} else {
-					_stamper.Bitmap = BitmapHelper.RotateImage(new Bitmap(_bitmap, size), _angel);
+					_stamper.Bitmap = BitmapHelper.RotateImage(new Bitmap(_bitmap, size), _angle);
 				}
             }
         }
