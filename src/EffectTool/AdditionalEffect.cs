@@ -22,8 +22,8 @@ namespace ZenneVio.RenmeVex.EffectTool
 			int height = output.Height;
 			BitmapData bitmapData = output.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
-			byte* inData = (byte*)(void*)bitmapData.Scan0;
-			int nOffset = bitmapData.Stride - width * 4;
+			byte* inData = (byte*)bitmapData.Scan0;
+			int nOffset = bitmapData.Stride - width * BPP;
 			for (int i = 0; i < height; ++i)
 			{
 				for (int j = 0; j < width; ++j)
@@ -34,7 +34,7 @@ namespace ZenneVio.RenmeVex.EffectTool
 						inData[1] = (byte)(inData[1] ^ 255);
 					if (inData[2] < 128)
 						inData[2] = (byte)(inData[2] ^ 255);
-					inData += 4;
+					inData += BPP;
 				}
 				inData += nOffset;
 			}
@@ -51,8 +51,8 @@ namespace ZenneVio.RenmeVex.EffectTool
 			int height = b.Height;
 			BitmapData bitmapData = b.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
-			byte* inData = (byte*)(void*)bitmapData.Scan0;
-			int nOffset = bitmapData.Stride - width * 4;
+			byte* inData = (byte*)bitmapData.Scan0;
+			int nOffset = bitmapData.Stride - width * BPP;
 			for (int i = 0; i < height; ++i)
 			{
 				for (int j = 0; j < width; ++j)
@@ -60,7 +60,7 @@ namespace ZenneVio.RenmeVex.EffectTool
 					inData[2] = (byte)(inData[2] ^ 255);
 					inData[1] = (byte)(inData[1] ^ 255);
 					inData[0] = (byte)(inData[0] ^ 255);
-					inData += 4;
+					inData += BPP;
 				}
 				inData += nOffset;
 			}

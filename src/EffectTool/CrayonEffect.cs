@@ -41,30 +41,29 @@ namespace ZenneVio.RenmeVex.EffectTool
             // The radius grows by one step per 300 pixels of the shorter side, with a floor of 3,
             // and OilPainting caps it at 8. For example, 1200 x 900 gives 900 / 300 = 3, and 3000
             // x 2400 gives 8.
-            int brushSize = (int)Math.Round((float)(Math.Min(original.Width, original.Height) / 300f));
+            int brushSize = (int)Math.Round(Math.Min(original.Width, original.Height) / 300f);
             if (brushSize < 3)
                 brushSize = 3;
-            byte coarness = 128;
-            return OilPainting(original, brushSize, coarness);
+            return OilPainting(original, brushSize, 128);
         }
 
         #endregion
         Bitmap OilPainting(Bitmap original, int brushSize, byte coarseness)
         {
-            Bitmap bitmap = new Bitmap((Image)original);
+            Bitmap bitmap = new Bitmap(original);
             if (brushSize < 1)
                 brushSize = 1;
             if (brushSize > 8)
                 brushSize = 8;
-            if ((int)coarseness < 1)
-                coarseness = (byte)1;
-            if ((int)coarseness > (int)byte.MaxValue)
+            if (coarseness < 1)
+                coarseness = 1;
+            if (coarseness > byte.MaxValue)
                 coarseness = byte.MaxValue;
             int width = bitmap.Width;
             int height = bitmap.Height;
             // There is one band per level value from 0 to coarseness, so each neighbor's computed
             // level indexes the arrays directly.
-            int levels = (int)coarseness + 1;
+            int levels = coarseness + 1;
             int[] counts = new int[levels];
             uint[] sumRed = new uint[levels];
             uint[] sumGreen = new uint[levels];
@@ -84,11 +83,11 @@ namespace ZenneVio.RenmeVex.EffectTool
             IntPtr dstScan0 = dstData.Scan0;
             // The source stride also serves the destination, since both bitmaps are locked as
             // 32bpp with the same width.
-            int dstOffset = stride - width * 4;
+            int dstOffset = stride - width * BPP;
             unsafe
             {
-                byte* src = (byte*)(void*)srcScan0;
-                byte* dst = (byte*)(void*)dstScan0;
+                byte* src = (byte*)srcScan0;
+                byte* dst = (byte*)dstScan0;
                 for (int y = 0; y < height; ++y)
                 {
                     int top = y - brushSize;
@@ -116,8 +115,8 @@ namespace ZenneVio.RenmeVex.EffectTool
                         // The source pointer restarts at the window's top-left corner for every
                         // output pixel; rowSkip jumps from the window's right edge to its left
                         // edge on the next row.
-                        src = (byte*)(void*)srcScan0 + top * stride + left * 4;
-                        int rowSkip = stride - (right - left) * 4;
+                        src = (byte*)srcScan0 + top * stride + left * BPP;
+                        int rowSkip = stride - (right - left) * BPP;
                         for (int row = top; row < bottom; ++row)
                         {
                             for (int col = left; col < right; ++col)
@@ -125,13 +124,13 @@ namespace ZenneVio.RenmeVex.EffectTool
                                 // Intensity 0..255 maps onto bands 0..coarseness. With coarseness
                                 // 128, gray 200 gives 128 * 200 / 255 = 100, and gray 255 gives
                                 // 128.
-                                byte level = (byte)((int)coarseness * (int)grayValues[col, row] / (int)byte.MaxValue);
-                                ++counts[(int)level];
-                                sumAlpha[(int)level] += (uint)src[3];
-                                sumRed[(int)level] += (uint)src[2];
-                                sumGreen[(int)level] += (uint)src[1];
-                                sumBlue[(int)level] += (uint)*src;
-                                src += 4;
+                                byte level = (byte)(coarseness * grayValues[col, row] / byte.MaxValue);
+                                ++counts[level];
+                                sumAlpha[level] += src[3];
+                                sumRed[level] += src[2];
+                                sumGreen[level] += src[1];
+                                sumBlue[level] += *src;
+                                src += BPP;
                             }
                             src += rowSkip;
                         }
@@ -149,11 +148,11 @@ namespace ZenneVio.RenmeVex.EffectTool
                         }
                         // Writes the mean ARGB of the winning band's pixels, in the B, G, R, A
                         // byte order of 32bpp ARGB memory.
-                        dst[3] = (byte)(sumAlpha[(int)maxLevel] / (uint)maxCount);
-                        dst[2] = (byte)(sumRed[(int)maxLevel] / (uint)maxCount);
-                        dst[1] = (byte)(sumGreen[(int)maxLevel] / (uint)maxCount);
-                        *dst = (byte)(sumBlue[(int)maxLevel] / (uint)maxCount);
-                        dst += 4;
+                        dst[3] = (byte)(sumAlpha[maxLevel] / (uint)maxCount);
+                        dst[2] = (byte)(sumRed[maxLevel] / (uint)maxCount);
+                        dst[1] = (byte)(sumGreen[maxLevel] / (uint)maxCount);
+                        *dst = (byte)(sumBlue[maxLevel] / (uint)maxCount);
+                        dst += BPP;
                     }
                     dst += dstOffset;
                 }
@@ -170,17 +169,17 @@ namespace ZenneVio.RenmeVex.EffectTool
             BitmapData bitmapdata = b.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
             unsafe
             {
-                byte* ptr = (byte*)(void*)bitmapdata.Scan0;
-                int offset = bitmapdata.Stride - width * 4;
+                byte* ptr = (byte*)bitmapdata.Scan0;
+                int offset = bitmapdata.Stride - width * BPP;
                 for (int y = 0; y < height; ++y)
                 {
                     for (int x = 0; x < width; ++x)
                     {
                         // The weights 19661, 38666 and 7209 add to 65536, so shifting by 16 gives
                         // about 0.30 R + 0.59 G + 0.11 B, and white stays 255.
-                        byte grayValue = (byte)((int)ptr[2] * 19661 + (int)ptr[1] * 38666 + (int)*ptr * 7209 >> 16);
+                        byte grayValue = (byte)(ptr[2] * 19661 + ptr[1] * 38666 + *ptr * 7209 >> 16);
                         ptr[0] = ptr[1] = ptr[2] = grayValue;
-                        ptr += 4;
+                        ptr += BPP;
                     }
                     ptr += offset;
                 }
@@ -200,14 +199,14 @@ namespace ZenneVio.RenmeVex.EffectTool
             BitmapData bitmapdata = b.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             unsafe
             {
-                byte* ptr = (byte*)(void*)bitmapdata.Scan0;
-                int offset = bitmapdata.Stride - width * 4;
+                byte* ptr = (byte*)bitmapdata.Scan0;
+                int offset = bitmapdata.Stride - width * BPP;
                 for (int y = 0; y < height; ++y)
                 {
                     for (int x = 0; x < width; ++x)
                     {
                         values[x, y] = *ptr;
-                        ptr += 4;
+                        ptr += BPP;
                     }
                     ptr += offset;
                 }

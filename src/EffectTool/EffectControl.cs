@@ -619,7 +619,7 @@ namespace ZenneVio.RenmeVex.EffectTool
                     // and leaves the picture as it was, and the dialog is still closed.
                     try
                     {
-                        DrawArea.BackImage = (Image)baseEffect.Render((Bitmap)DrawArea.BackImage);
+                        DrawArea.BackImage = baseEffect.Render((Bitmap)DrawArea.BackImage);
                     }
                     catch (Exception ex)
                     {

@@ -57,7 +57,7 @@ namespace ZenneVio.RenmeVex.EffectTool
 
             BitmapData bmData = sbitmap.LockBits(new Rectangle(0, 0, nWidth, nHeight),
                           ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
-            byte* pPixel = (byte*)(void*)bmData.Scan0;
+            byte* pPixel = (byte*)bmData.Scan0;
 
 
             // Padding bytes at the end of each row, skipped after the row's pixels.
@@ -104,7 +104,7 @@ namespace ZenneVio.RenmeVex.EffectTool
                     *(pPixel + 1) = (byte)green;
                     *(pPixel + 0) = (byte)blue;
 
-                    pPixel += 4;
+                    pPixel += BPP;
 
                 }
 
