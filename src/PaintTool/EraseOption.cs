@@ -29,15 +29,15 @@ namespace ZenneVio.RenmeVex.PaintTool
 		public static Cursor MediumCursor;
 		public static Cursor SmallCursor;
 		protected Size m_LargeSize = new Size(192, 192);
-		protected Size m_Mediumsize = new Size(96, 96);
+		protected Size m_MediumSize = new Size(96, 96);
 		protected Size m_SmallSize = new Size(32, 32);
 		protected CircleSizeType m_CursorSizeType= CircleSizeType.LargeCircle;
-		delegate void DelgateErase();
+		delegate void DelegateErase();
 		
 		private Point _lastPoint;
 		private EraseType _type;
-		private Thread _eraseThead;
-		private int _minDistince;
+		private Thread _eraseThread;
+		private int _minDistance;
 
 		#endregion
 		
@@ -116,7 +116,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 					case CircleSizeType.LargeCircle:
 						return this.m_LargeSize;
 					case CircleSizeType.MediumCircle:
-						return this.m_Mediumsize;
+						return this.m_MediumSize;
 
 					case CircleSizeType.SmallCircle:
 						return this.m_SmallSize;
@@ -145,7 +145,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 					case CircleSizeType.MediumCircle:
 						if (MediumCursor == null)
 						{
-							MediumCursor = CursorTool.CreateCircleCursor(this.m_Mediumsize);
+							MediumCursor = CursorTool.CreateCircleCursor(this.m_MediumSize);
 						}
 						return MediumCursor;
 
@@ -208,13 +208,13 @@ namespace ZenneVio.RenmeVex.PaintTool
 			switch (_type)
 			{
 				case EraseType.Small:
-					_minDistince =5;
+					_minDistance =5;
 					break;
 				case EraseType.Middle:
-					_minDistince = 40;
+					_minDistance = 40;
 					break;
 				case EraseType.Large:
-					_minDistince = 40;
+					_minDistance = 40;
 					break;
 				case EraseType.Clear:
 					break;
@@ -222,20 +222,20 @@ namespace ZenneVio.RenmeVex.PaintTool
 					break;
 			}
 			// Stops any worker left from an earlier press so only one erases at a time.
-			if (_eraseThead != null)
+			if (_eraseThread != null)
 			{
-				_eraseThead.Abort();
+				_eraseThread.Abort();
 			}
 			// Point.Empty marks the first tick, which erases only at the current point.
 			_lastPoint = Point.Empty;
-			_eraseThead = new Thread(new ThreadStart(this.KeepErase));
-			_eraseThead.Start();
+			_eraseThread = new Thread(new ThreadStart(this.KeepErase));
+			_eraseThread.Start();
 			base.OnMouseDown(drawArea, e);
 		}
 		public override void OnMouseUp(DrawEngine.DrawArea drawArea, System.Windows.Forms.MouseEventArgs e)
 		{
-			if (_eraseThead != null)
-				_eraseThead.Abort();
+			if (_eraseThread != null)
+				_eraseThread.Abort();
 
 			base.OnMouseUp(drawArea, e);
 		}
@@ -248,7 +248,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 			{
 				if (DrawArea.InvokeRequired)
 				{
-					DrawArea.Invoke(new DelgateErase(this.Erase));
+					DrawArea.Invoke(new DelegateErase(this.Erase));
 				}
 				else
 				{
@@ -275,7 +275,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 
 				// Example: Small with a 12-pixel jump passes magnitudes 7, 2 and -3. The 5-pixel
 				// spacing keeps the 32-pixel patches overlapping.
-				if (magnitude > _minDistince)
+				if (magnitude > _minDistance)
 				{
 					float xUnit = diff.X / magnitude;
 					float yUnit = diff.Y / magnitude;
@@ -321,7 +321,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 		/// </summary>
 		private Cursor CreateCircleCursor(Size size)
 		{
-			PointF center = new PointF(size.Width / (float)2, size.Height / (float)2);
+			PointF center = new PointF(size.Width / 2f, size.Height / 2f);
 			Bitmap b = new Bitmap(size.Width, size.Height);
 			Rectangle rect = new Rectangle(0, 0, b.Width, b.Height);
 			rect.Inflate(-2, -2);

@@ -20,13 +20,13 @@ namespace ZenneVio.RenmeVex.PaintTool
     {
         private PointF lastMouseXY;
         const float LINE_WIDTH = 20f;
-        private int _minDistince = 10;
+        private int _minDistance = 10;
         private Vector2 _lastPoint;
         private Bitmap _bitmap;
         private Bitmap _OrgBitmap;
 
         private bool _bAttach = false;
-        private int _totalDistince = 0;
+        private int _totalDistance = 0;
         private int _xOffset;
         private int _yOffset;
         private int _width;
@@ -86,15 +86,15 @@ namespace ZenneVio.RenmeVex.PaintTool
                 _bAttach = value;
             }
         }
-        public int MinDistince
+        public int MinDistance
         {
             get
             {
-                return _minDistince;
+                return _minDistance;
             }
             set
             {
-                _minDistince = value;
+                _minDistance = value;
             }
         }
         /// <summary>

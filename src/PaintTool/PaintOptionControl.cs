@@ -286,7 +286,7 @@ namespace ZenneVio.RenmeVex.PaintTool
             this.btnSpray2.TextDropShadow = true;
             this.toolTip1.SetToolTip(this.btnSpray2, "Spray Can");
             this.btnSpray2.UseVisualStyleBackColor = true;
-            this.btnSpray2.Click += new System.EventHandler(this.btnSpan_Click);
+            this.btnSpray2.Click += new System.EventHandler(this.btnSpray_Click);
             // 
             // btnMarker
             // 
@@ -393,7 +393,7 @@ namespace ZenneVio.RenmeVex.PaintTool
             }
         }
 
-        private void btnSpan_Click(object sender, EventArgs e)
+        private void btnSpray_Click(object sender, EventArgs e)
         {
             if (!Object.Equals(DrawArea.ActiveOption, _spray))
             {

@@ -63,8 +63,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 		
 		public override void OnMouseDown(DrawEngine.DrawArea drawArea, System.Windows.Forms.MouseEventArgs e)
 		{
-			Point loc=drawArea.TraceDrawAreaPoint(new Point(e.X,e.Y));
-			_lastPoint = loc;
+			_lastPoint = drawArea.TraceDrawAreaPoint(new Point(e.X,e.Y));
 
 			base.OnMouseDown(drawArea, e);
 		}

@@ -273,7 +273,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 			this.btnSpray2.TextDropShadow = true;
 			this.toolTip1.SetToolTip( this.btnSpray2, "Spray Can" );
 			this.btnSpray2.UseVisualStyleBackColor = true;
-			this.btnSpray2.Click += new System.EventHandler( this.btnSpan_Click );
+			this.btnSpray2.Click += new System.EventHandler( this.btnSpray_Click );
 			// 
 			// btnMarker
 			// 
@@ -376,7 +376,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 			base.OnOptionSelect( _marker );
 		}
 
-		private void btnSpan_Click( object sender, EventArgs e )
+		private void btnSpray_Click( object sender, EventArgs e )
 		{
 			_spray = new SprayCanOption();
 			_spray.Color = this.colorPicker.Color;

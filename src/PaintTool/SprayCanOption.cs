@@ -17,7 +17,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 {
 	public class SprayCanOption : PaintOption
 	{
-		delegate void DelgateRefresh();
+		delegate void DelegateRefresh();
 
 		private Point _lastPoint;
 		/// <summary>
@@ -88,30 +88,30 @@ namespace ZenneVio.RenmeVex.PaintTool
 		}
 		#endregion
 
-		private Thread sparyThread;
+		private Thread sprayThread;
 
 		public override void OnMouseDown(DrawEngine.DrawArea drawArea, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
 				// Stops any worker left from an earlier press so only one sprays at a time.
-				if (sparyThread != null)
+				if (sprayThread != null)
 				{
-					sparyThread.Abort();
+					sprayThread.Abort();
 				}
 				// Point.Empty marks that no tick has run yet, so the first Refresh sprays only at
 				// the current point.
 				_lastPoint = Point.Empty;
-				sparyThread = new Thread(new ThreadStart(this.KeepSpray));
-				sparyThread.Start();
+				sprayThread = new Thread(new ThreadStart(this.KeepSpray));
+				sprayThread.Start();
 			}
 			base.OnMouseDown(drawArea, e);
 		}
 		public override void OnMouseUp(DrawEngine.DrawArea drawArea, System.Windows.Forms.MouseEventArgs e)
 		{
-			if (sparyThread != null)
+			if (sprayThread != null)
 			{
-				sparyThread.Abort();
+				sprayThread.Abort();
 			}
 			base.OnMouseUp(drawArea, e);
 		}
@@ -137,7 +137,7 @@ namespace ZenneVio.RenmeVex.PaintTool
 				// through Invoke when it is off that thread.
 				if (DrawArea.InvokeRequired)
 				{
-					DrawArea.Invoke(new DelgateRefresh(this.Refresh));
+					DrawArea.Invoke(new DelegateRefresh(this.Refresh));
 				}
 				else
 				{
