@@ -178,7 +178,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
             {
                 if (PCCfgObject.IsSound)
                 {
-                    string str = GetMusciFile(backgroundMusicType);
+                    string str = GetMusicFile(backgroundMusicType);
                     if (File.Exists(str))
                     {
                         mwPlayer.Play(str,true);
@@ -193,7 +193,7 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         }
 
         //MP3 music file
-        private string GetMusciFile(BackgroundMusicType musicType)
+        private string GetMusicFile(BackgroundMusicType musicType)
         {
             string str = string.Empty;
             switch (musicType)
