@@ -9,8 +9,9 @@ using System.Runtime.InteropServices;
 namespace ZenneVio.RenmeVex.SlideShowCenter
 {
     /// <summary>
-    /// Streams WAV data to WaveOutPlayer and chains files supplied by IBackgroundMusic. m_AutoReset
-    /// and m_AutoReset2 hand each next stream from the file-change handler to the buffer filler.
+    /// Streams WAV data to WaveOutPlayer and chains files supplied by IBackgroundMusic.
+    /// m_NextStreamWanted and m_NextStreamReady hand each next stream from the file-change handler
+    /// to the buffer filler.
     /// </summary>
     class MusicPlayer
     {
@@ -19,13 +20,13 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         Stream m_AudioStream;
         Stream m_NextStream;
         IBackgroundMusic m_backgroundMusic;
-        AutoResetEvent m_AutoReset;
-        AutoResetEvent m_AutoReset2;
+        AutoResetEvent m_NextStreamWanted;
+        AutoResetEvent m_NextStreamReady;
         
         internal MusicPlayer()
         {
-            m_AutoReset = new AutoResetEvent(false);
-            m_AutoReset2 = new AutoResetEvent(false);
+            m_NextStreamWanted = new AutoResetEvent(false);
+            m_NextStreamReady = new AutoResetEvent(false);
         }
 
         public void Play(IBackgroundMusic music)
@@ -77,13 +78,13 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
 
         /// <summary>
         /// Waits until Filler signals that the current stream ran short. It then opens the next
-        /// stream and releases Filler through m_AutoReset2; a file that cannot be opened leaves no
-        /// next stream, and Filler is released all the same.
+        /// stream and releases Filler through m_NextStreamReady; a file that cannot be opened
+        /// leaves no next stream, and Filler is released all the same.
         /// </summary>
         void m_backgroundMusic_OnNextFileChanged()
         {
             string strFilePath = m_backgroundMusic.NextFile;
-            m_AutoReset.WaitOne();
+            m_NextStreamWanted.WaitOne();
             if (m_NextStream != null)
                 m_NextStream.Close();
             try
@@ -95,8 +96,8 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                 m_NextStream = null;
                 Trace.Warning("exception when open next file {0}", e.ToString());
             }
-            m_AutoReset2.Set();
-            m_AutoReset.Reset();
+            m_NextStreamReady.Set();
+            m_NextStreamWanted.Reset();
         }
 
         public void Pause()
@@ -111,8 +112,8 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
         /// </summary>
         public void Stop()
         {
-            m_AutoReset.Set();
-            m_AutoReset2.Set();
+            m_NextStreamWanted.Set();
+            m_NextStreamReady.Set();
             Trace.Information("music player stop is called");
             if (m_Player != null)
             {
@@ -177,9 +178,9 @@ namespace ZenneVio.RenmeVex.SlideShowCenter
                     {
                         // Clear any earlier signal first, so the wait below lasts until a new
                         // stream has been prepared.
-                        m_AutoReset2.Reset();
-                        m_AutoReset.Set();
-                        m_AutoReset2.WaitOne();
+                        m_NextStreamReady.Reset();
+                        m_NextStreamWanted.Set();
+                        m_NextStreamReady.WaitOne();
                         m_AudioStream.Close();
                         if (m_NextStream != null)
                         {
