@@ -172,7 +172,6 @@ namespace ZenneVio.RenmeVex.PaintTool
 				float angle2=Convert.ToSingle(angle*180/Math.PI);
 				float sin = Convert.ToSingle(Math.Sin(angle));
 				float cos = Convert.ToSingle(Math.Cos(angle));
-				float tan = Convert.ToSingle(Math.Tan(angle));
 				// The four combinations of direction choose the signs of the sin and cos offsets,
 				// so the two edges stay perpendicular to the segment in every quadrant and the
 				// caps face outward.
