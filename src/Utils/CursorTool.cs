@@ -20,7 +20,9 @@ namespace ZenneVio.RenmeVex.Utils
         /// </summary>
         public static Cursor CreateCursor(Bitmap bitmap, int x, int y)
         {
-            int width = bitmap.Width;
+            // Mono's X11 cursor code reads each mask row as whole bytes, past the end of its own
+            // buffer when a row is not; the width is padded to whole bytes with clear pixels.
+            int width = (bitmap.Width + 7) / 8 * 8;
             int height = bitmap.Height;
             // Mask rows are padded to whole 32-bit words.
             int maskStride = (width + 31) / 32 * 4;
@@ -59,7 +61,7 @@ namespace ZenneVio.RenmeVex.Utils
             {
                 for (int col = 0; col < width; col++)
                 {
-                    Color c = bitmap.GetPixel(col, row);
+                    Color c = col < bitmap.Width ? bitmap.GetPixel(col, row) : Color.Empty;
                     w.Write(c.B);
                     w.Write(c.G);
                     w.Write(c.R);
