@@ -20,8 +20,8 @@ namespace ZenneVio.RenmeVex.Utils
         /// </summary>
         public static Cursor CreateCursor(Bitmap bitmap, int x, int y)
         {
-            // Mono's X11 cursor code reads each mask row as whole bytes, past the end of its own
-            // buffer when a row is not; the width is padded to whole bytes with clear pixels.
+            // Mono's X11 cursor code reads past the end of its mask buffer when the width is not
+            // a multiple of 8, so the width is padded to one with clear pixels.
             int width = (bitmap.Width + 7) / 8 * 8;
             int height = bitmap.Height;
             // Mask rows are padded to whole 32-bit words.
